@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in keeps one scene and one clock, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class fresh
+{
+	// The example's scene, started on a new persistent folder.
+	public static game start()
+	{
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		return scene.load();
+	}
+
+	// A second start on the same folder, as the next launch of the game.
+	public static game again()
+	{
+		return scene.load();
+	}
+
+	// What the action printed.
+	public static string output(Action action)
+	{
+		TextWriter before = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Console.SetOut(before);
+		}
+
+		return printed.ToString();
+	}
+
+	// The live objects made from the prefab of that name.
+	public static int count(string prefab)
+	{
+		return GameObject.live.FindAll(one => one.name == prefab + "(Clone)").Count;
+	}
+}
