@@ -750,8 +750,7 @@ public class game : MonoBehaviour
 			}
 
 			// The player is looked up by tag on each tap because a new player object is created at
-			// each start and continue. The pl reference found here is also what gameover later
-			// uses.
+			// each start and continue. gameover finds it the same way.
 			GameObject target = GameObject.FindGameObjectWithTag("Player");
 
 			pl = target.GetComponent<player>();
@@ -890,8 +889,8 @@ public class game : MonoBehaviour
 			else
 			{
 
-				// Once the cap is reached, the whole range 0 to 70 is used.
-				ranstage = Random.Range(0, levelint);
+				// Once the cap is reached, the whole range 1 to 70 is used.
+				ranstage = Random.Range(1, levelint);
 			}
 
 
@@ -1304,6 +1303,9 @@ public class game : MonoBehaviour
 
 		StartCoroutine(gameover3());
 
+		// The live player is found as tap does, since a run can time out before its first tap.
+		pl = GameObject.FindGameObjectWithTag("Player").GetComponent<player>();
+
 		// Below -13 the countdown overshot its -12 end, which only an enemy hit between ticks can
 		// do. That case calls gmo2; a plain timeout calls gmo.
 		if (timelimit < -13f && pl != null)
@@ -1419,10 +1421,6 @@ public class game : MonoBehaviour
 			sound.Play();
 		}
 
-		// The best score is shown before the update below. On a new record, the text still shows
-		// the previous best.
-		highscoretext.text = "best " + PlayerPrefs.GetInt("score");
-
 		gameswitch = false;
 
 		moneytext2.text = "" + money;
@@ -1446,6 +1444,9 @@ public class game : MonoBehaviour
 			endscoretext.text = "" + score;
 
 		}
+
+		// The best is shown after the update above, so a new record shows itself.
+		highscoretext.text = "best " + PlayerPrefs.GetInt("score");
 
 		endscoretext.text = "" + score;
 
