@@ -173,7 +173,7 @@ public static class scene
 			+ " | score " + g.scoretext.text + " | coins " + g.moneytext1.text + " " + g.moneytext2.text
 			+ " | end " + g.endscoretext.text + " | " + g.highscoretext.text
 			+ " | music " + (g.sound.isPlaying ? g.sound.clip.name : "none") + " " + g.musicbt.GetComponent<Image>().sprite.name
-			+ " | player " + (one == null ? "none" : number(one.transform.position.y))
+			+ " | player " + (one == null ? "none" : one.name + " " + number(one.transform.position.y))
 			+ " | stage " + (stage == null ? "none" : stage.name);
 
 		if (g.cam.transform.position.x == 10.4f)

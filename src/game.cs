@@ -392,8 +392,10 @@ public class game : MonoBehaviour
 
 		PlayerPrefs.SetInt("gameover", 0);
 
-		// This runs before musicint is read from PlayerPrefs below, so the button sprite here
-		// reflects the field's serialized value.
+		// "mc" stores 0 for music on and 1 for off. Since unset keys read 0, music starts on by
+		// default.
+		musicint = PlayerPrefs.GetInt("mc");
+
 		if (musicint == 0)
 		{
 
@@ -429,10 +431,6 @@ public class game : MonoBehaviour
 		scoretext2.gameObject.transform.position = new Vector3(0, -20, 0f);
 
 		sound = GetComponent<AudioSource>();
-
-		// "mc" stores 0 for music on and 1 for off. Since unset keys read 0, music starts on by
-		// default.
-		musicint = PlayerPrefs.GetInt("mc");
 
 		sound.Stop();
 
@@ -1795,6 +1793,9 @@ public class game : MonoBehaviour
 			sound.clip = menumusic;
 			sound.Play();
 		}
+
+		// musicint follows the new state, since adcontinue reads it before it reads "mc" again.
+		musicint = PlayerPrefs.GetInt("mc");
 
 		// The click sound only plays when the new state is on.
 		if (PlayerPrefs.GetInt("mc") == 0)
