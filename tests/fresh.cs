@@ -21,6 +21,18 @@ public static class fresh
 		return scene.load();
 	}
 
+	// A run taken past a score of 20, to its game over.
+	public static void past_20(game g)
+	{
+		for (int i = 0; i < 21; i++)
+		{
+			g.next();
+			Time.pass(0.05f);
+		}
+
+		Time.pass(45f);
+	}
+
 	// What the action printed.
 	public static string output(Action action)
 	{

@@ -160,13 +160,7 @@ public class menus
 
 		g.skin1choose();
 
-		for (int i = 0; i < 21; i++)
-		{
-			g.next();
-			Time.pass(0.05f);
-		}
-
-		Time.pass(45f);
+		fresh.past_20(g);
 		g.StartCoroutine(g.adcontinue());
 
 		Assert.Equal(1, fresh.count("player1"));
@@ -197,13 +191,7 @@ public class menus
 				g.rest();
 			}
 
-			for (int i = 0; i < 21; i++)
-			{
-				g.next();
-				Time.pass(0.05f);
-			}
-
-			Time.pass(45f);
+			fresh.past_20(g);
 			g.StartCoroutine(g.adcontinue());
 		});
 

@@ -266,24 +266,11 @@ public class run
 		Assert.Null(GameObject.FindGameObjectWithTag("Player"));
 	}
 
-	static game over_20()
-	{
-		game g = playing();
-
-		for (int i = 0; i < 21; i++)
-		{
-			g.next();
-			Time.pass(0.05f);
-		}
-
-		Time.pass(45f);
-		return g;
-	}
-
 	[Fact]
 	public void a_run_over_20_is_offered_a_continue_that_goes_on_after_the_ad()
 	{
-		game g = over_20();
+		game g = playing();
+		fresh.past_20(g);
 
 		Assert.Equal(-11.1f, g.cam.transform.position.x);
 		Assert.Equal(-20f, g.restscreen.transform.position.y);
@@ -307,7 +294,8 @@ public class run
 	[Fact]
 	public void a_denied_continue_ends_on_the_results()
 	{
-		game g = over_20();
+		game g = playing();
+		fresh.past_20(g);
 
 		g.adcontinuedenied();
 
