@@ -145,7 +145,8 @@ public static class scene
 	}
 
 	// One short line: the camera, the panels on screen, the texts, the music and its button, the
-	// live player and stage, and on the skin screen each tile as c(hosen), u(nlocked), l(ocked) or - (not shown yet).
+	// live player and stage, and on the skin screen each tile as c(hosen), u(nlocked), l(ocked)
+	// or - (not shown yet).
 	public static string show(game g)
 	{
 		string panels = "";
@@ -182,12 +183,17 @@ public static class scene
 
 			for (int i = 1; i <= 30; i++)
 			{
-				Sprite tile = ((GameObject)typeof(game).GetField("skintx" + i).GetValue(g)).GetComponent<Image>().sprite;
-				text = text + (tile == null ? '-' : tile.name[0]);
+				text = text + (tile(g, i) == null ? '-' : tile(g, i).name[0]);
 			}
 		}
 
 		return text;
+	}
+
+	// The sprite on the tile of that skin.
+	public static Sprite tile(game g, int skin)
+	{
+		return ((GameObject)typeof(game).GetField("skintx" + skin).GetValue(g)).GetComponent<Image>().sprite;
 	}
 
 	static string number(float value)

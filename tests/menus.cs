@@ -6,11 +6,6 @@ using Xunit;
 
 public class menus
 {
-	static Sprite tile(game g, int skin)
-	{
-		return ((GameObject)typeof(game).GetField("skintx" + skin).GetValue(g)).GetComponent<Image>().sprite;
-	}
-
 	[Fact]
 	public void a_new_start_restores_the_coins_skin_music_and_no_ads_saved_before()
 	{
@@ -100,14 +95,14 @@ public class menus
 		Assert.Equal(-20f, g.restscreen.transform.position.y);
 		Assert.Equal("0", g.moneytext1.text);
 		Assert.Equal("0", g.moneytext2.text);
-		Assert.Same(g.unlocked, tile(g, 1));
-		Assert.Same(g.chosen, tile(g, 2));
-		Assert.Same(g.locked, tile(g, 30));
+		Assert.Same(g.unlocked, scene.tile(g, 1));
+		Assert.Same(g.chosen, scene.tile(g, 2));
+		Assert.Same(g.locked, scene.tile(g, 30));
 
 		g.skin1choose();
 
-		Assert.Same(g.chosen, tile(g, 1));
-		Assert.Same(g.unlocked, tile(g, 2));
+		Assert.Same(g.chosen, scene.tile(g, 1));
+		Assert.Same(g.unlocked, scene.tile(g, 2));
 
 		g.back();
 
@@ -136,7 +131,7 @@ public class menus
 		Assert.Equal(30, PlayerPrefs.GetInt("skin"));
 		Assert.Equal(1, PlayerPrefs.GetInt("skin30"));
 		Assert.Equal(50, PlayerPrefs.GetInt("money"));
-		Assert.Same(g.chosen, tile(g, 30));
+		Assert.Same(g.chosen, scene.tile(g, 30));
 
 		g.skin1choose();
 		g.skin30choose();
