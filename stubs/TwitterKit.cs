@@ -32,11 +32,23 @@ namespace TwitterKit.Unity
 
 		public static void RequestEmail(TwitterSession session, Action<string> success, Action<TwitterError> failure)
 		{
+			if (session == null)
+			{
+				failure(new TwitterError { message = "no one is signed in" });
+				return;
+			}
+
 			success(session.userName + "@" + Environment.MachineName);
 		}
 
 		public static void Compose(TwitterSession session, string imageUri, string text, string[] hashtags, Action<string> success, Action<TwitterError> failure, Action cancelled)
 		{
+			if (session == null)
+			{
+				failure(new TwitterError { message = "no one is signed in" });
+				return;
+			}
+
 			posts = posts + 1;
 			Console.WriteLine("post by " + session.userName + ": " + text + " " + string.Join(" ", hashtags) + " " + imageUri);
 			success("" + posts);
