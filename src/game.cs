@@ -1742,6 +1742,9 @@ public class game : MonoBehaviour
 			Instantiate(player30, new Vector3(0f, -3.2f, 0f), Quaternion.identity);
 		}
 
+		// The run's coins are saved first, since no game over has saved them.
+		PlayerPrefs.SetInt("money", money);
+
 		money = PlayerPrefs.GetInt("money");
 
 		restscreen.gameObject.transform.position = new Vector3(0, -20, 0f);

@@ -270,6 +270,7 @@ public class run
 	public void a_run_over_20_is_offered_a_continue_that_goes_on_after_the_ad()
 	{
 		game g = playing();
+		g.MONEYPLUS();
 		fresh.past_20(g);
 
 		Assert.Equal(-11.1f, g.cam.transform.position.x);
@@ -289,6 +290,7 @@ public class run
 		Time.pass(1f);
 
 		Assert.Equal("21", g.scoretext.text);
+		Assert.Equal("5", g.moneytext2.text);
 	}
 
 	[Fact]
