@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using System.Runtime.CompilerServices;
 using TwitterKit.Unity;
 using UnityEngine.UI;
 using UnityEngine.Advertisements;
